@@ -1,0 +1,13 @@
+/// <summary>
+/// Holds one ad video zone: its string id and its ADCVideoZoneType.
+/// </summary>
+public class ADCVideoZone {
+
+	public ADCVideoZoneType zoneType;
+	public string zoneId = string.Empty;
+
+	public ADCVideoZone(string newZoneId, ADCVideoZoneType newVideoZoneType) {
+		zoneId = newZoneId;
+		zoneType = newVideoZoneType;
+	}
+}

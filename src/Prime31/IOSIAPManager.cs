@@ -1,0 +1,11 @@
+using UnityEngine;
+using Prime31;
+
+
+namespace Prime31
+{
+	public class IOSIAPManager : MonoBehaviourGUI
+	{
+	
+	}
+}

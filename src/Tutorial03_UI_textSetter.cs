@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Tutorial03_UI_textSetter : MonoBehaviour {
+
+	public Text startTXT;
+	public Text messageTXT;
+
+	// Use this for initialization
+	void Start () {
+
+		startTXT.text = StringsHandler.tutorial_03_bt_start_list [LanguagesDetector.languageToUse];
+		messageTXT.text = StringsHandler.tutorial_03_message1_list [LanguagesDetector.languageToUse];
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
