@@ -26,7 +26,7 @@ public class SocialLinks : MonoBehaviour {
 	}
 
 	public static void OpenAppPurchase(){
-
+		FindObjectOfType<IAPManager> ().PurchaseNoAds ();
 	}
 
 	public void OpenWeldarexTwitter(){

@@ -51,6 +51,8 @@ public class animationUIController_lose : MonoBehaviour
 
         DisableButtons();
         SetPointsText(pointsTXT, gameOverTXT);
+        ConsecutiveGamesCounter.UpGrade();
+        Prime31.GameServiceManager.UnlockGamesPlayed();
         Invoke("EnableButtons", activationButtonsTime);
     }
     

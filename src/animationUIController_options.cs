@@ -51,6 +51,38 @@ public class animationUIController_options : MonoBehaviour
         SocialLinks.OpenRateLink();
     }
 
+    public void OnMusicPressed()
+    {
+        PlayerPrefsManager.SetMusicStatus();
+        PreferencesGetter.isMusicOn = PlayerPrefsManager.GetIsMusicOn();
+
+        MusicManager musicManager = GameObject.Find("Persistent Music").GetComponent<MusicManager>();
+        if(PreferencesGetter.isMusicOn)
+        {
+            musicManager.PlayLoadedClip(musicManager.levelMusicCangeArray[0]);
+        }
+        else
+        {
+            musicManager.StopMusic();
+        }
+
+        FindObjectOfType<Options_UI_textSetter>().setTextMusicStatus();
+    }
+
+    public void OnSoundsPressed()
+    {
+        PlayerPrefsManager.SetSoundStatus();
+        PreferencesGetter.isSoundsOn = PlayerPrefsManager.GetIsSoundOn();
+        FindObjectOfType<Options_UI_textSetter>().setTextSoundsStatus();
+    }
+
+    public void OnLoginPressed()
+    {
+        PlayerPrefsManager.SetWantLogin();
+        PreferencesGetter.wantLogin = PlayerPrefsManager.GetWantLogin();
+        Prime31.GameServiceManager.loginOrLogOut(Prime31.GameServiceManager.isSigned(), PreferencesGetter.wantLogin);
+    }
+
     public void OnNoAdsPressed()
     {
         SocialLinks.OpenAppPurchase();

@@ -1,0 +1,4 @@
+public enum Theme {
+	NIGHT = 0,
+	DAY = 1
+}
