@@ -90,7 +90,11 @@ public static class Player
 		} else if (!Tappable(b)) {
 			Console.WriteLine(name + " can't be tapped now");
 		} else {
-			b.onClick.Invoke();
+			try {
+				b.onClick.Invoke();
+			} catch (Exception e) {
+				Debug.Log(e);
+			}
 		}
 	}
 

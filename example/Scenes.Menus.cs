@@ -86,7 +86,6 @@ public static partial class Scenes
 		Button credits = Btn("ButtonCredits", () => anim.AnimateOutUI("01d_Credits"), box, true, "");
 		Button back = Btn("ButtonBack", () => anim.AnimateOutUI("00_Main"), box);
 
-		// The text setter starts first, so the theme setter's Google Play caption is the one shown.
 		Options_UI_textSetter texts = Add<Options_UI_textSetter>(ui);
 		texts.lb_music = labelMusic;
 		texts.lb_sounds = labelSounds;

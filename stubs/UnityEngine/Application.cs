@@ -39,6 +39,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, int> values;
+		static string loadedPath;
 
 		static string Path { get { return Environment.GetEnvironmentVariable("PLAYERPREFS_FILE") ?? "playerprefs.txt"; } }
 
@@ -47,8 +48,9 @@ namespace UnityEngine
 
 		static Dictionary<string, int> Values()
 		{
-			if (values == null) {
+			if (values == null || loadedPath != Path) {
 				values = new Dictionary<string, int>();
+				loadedPath = Path;
 				if (File.Exists(Path)) {
 					foreach (string line in File.ReadAllLines(Path).Where(l => l.Contains("="))) {
 						int i = line.LastIndexOf('=');

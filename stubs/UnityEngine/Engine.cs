@@ -67,7 +67,8 @@ namespace UnityEngine
 					try {
 						m.Invoke(c, args);
 					} catch (TargetInvocationException e) {
-						System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+						// As in the engine, a script's exception is logged and the frame goes on.
+						Debug.Log(e.InnerException);
 					}
 					return true;
 				}
@@ -202,11 +203,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
-			foreach (Behaviour b in Behaviours()) {
-				if (b.enabled && !b.destroyed && b.gameObject.activeInHierarchy && started.Add(b)) {
-					Send(b, "Start");
-				}
-			}
+			StartNew();
 			foreach (Behaviour b in Behaviours()) {
 				if (b.enabled && !b.destroyed && b.gameObject.activeInHierarchy && started.Contains(b)) {
 					Send(b, "Update");
@@ -243,6 +240,17 @@ namespace UnityEngine
 				object level = levelToLoad;
 				levelToLoad = null;
 				Load(level is int ? (int)level : scenes.FindIndex(s => s.Key == (string)level), true);
+				StartNew();
+			}
+		}
+
+		// Start reaches each enabled behaviour once, before its first Update.
+		static void StartNew()
+		{
+			foreach (Behaviour b in Behaviours()) {
+				if (b.enabled && !b.destroyed && b.gameObject.activeInHierarchy && started.Add(b)) {
+					Send(b, "Start");
+				}
 			}
 		}
 
