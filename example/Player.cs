@@ -139,10 +139,8 @@ public static class Player
 		}
 		s.AppendLine("buttons: " + string.Join(", ", active.Select(go => go.GetComponent<Button>()).Where(b => b != null && Tappable(b)).Select(b => b.gameObject.name)));
 		Dictionary<int, Tile> board = Board();
-		if (board.Count > 0) {
-			for (int row = 3; row >= 0; row--) {
-				s.AppendLine("board: " + string.Join(" ", Enumerable.Range(row * 4, 4).Select(p => !board.ContainsKey(p) ? p + ":--" : board[p].GetIsSelected() ? "[" + p + ":" + board[p].GetValue() + "]" : p + ":" + board[p].GetValue())));
-			}
+		foreach (IGrouping<int, Tile> row in board.Values.GroupBy(t => t.GetRow()).OrderByDescending(r => r.Key)) {
+			s.AppendLine("board: " + string.Join(" ", row.OrderBy(t => t.GetColumn()).Select(t => t.GetIsSelected() ? "[" + t.GetGridPos() + ":" + t.GetValue() + "]" : t.GetGridPos() + ":" + t.GetValue())));
 		}
 		foreach (TimeBonusScript b in active.Select(go => go.GetComponent<TimeBonusScript>()).Where(b => b != null)) {
 			s.AppendLine("bonus: " + b.GetBonusType() + (b.GetBonusType() == "time" ? " +" + b.GetValue() + "s" : "") + " on tile " + b.GetGridPos());
