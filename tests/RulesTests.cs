@@ -197,4 +197,38 @@ public class RulesTests : GameTest
 		PreferencesGetter.IncreseCounterAppRater();
 		Assert.Equal(1, PlayerPrefsManager.GetAppRaterCounter());
 	}
+
+	[Fact]
+	public void HeldSkipMovesOnAndHeldMultiplyDoublesTheNextChain()
+	{
+		Grid grid = StartGame();
+		UnlockSpecialBonusHandler tools = GameObject.Find("UnlockSpecialBonusHandler").GetComponent<UnlockSpecialBonusHandler>();
+		PreferencesGetter.isSkipUnloked = PreferencesGetter.isMultiplyUnlocked = true;
+		tools.SetSkipActiveStatus(true);
+		tools.SetMultiplyActiveStatus(true);
+		Run("tap ToolSkip", "wait 1.5");
+		Assert.Equal(2, GameStatus.target);
+		Assert.Equal(0, Points.gamePoints);
+		Run("tap ToolMultiply", Solution(grid), "wait 1.5");
+		Assert.Equal(2 * 2 * 2, Points.gamePoints);
+		Assert.Contains("skip unlocked, multiply unlocked", Run());
+	}
+
+	[Fact]
+	public void EveryTenthTargetTintsTheScreenAndTheHundredthEndsTheGame()
+	{
+		Grid grid = StartGame();
+		CC_HueSaturationValue tint = GameObject.Find("Main Camera").GetComponent<CC_HueSaturationValue>();
+		GameStatus.target = 9;
+		Run("background");
+		Run(Solution(grid), "wait 3");
+		Assert.Equal(10, GameStatus.target);
+		Assert.NotEqual(0f, tint.hue);
+
+		GameStatus.target = 100;
+		Run("background");
+		Run(Solution(grid), "wait 1");
+		Assert.Equal(100, GameStatus.target);
+		WaitFor("02_Lose");
+	}
 }
