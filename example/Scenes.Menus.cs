@@ -202,11 +202,11 @@ public static partial class Scenes
 		SocialLinks links = Add<SocialLinks>(ui);
 
 		MenusImage("Logo", box);
-		Btn("ButtonWeldarexFacebook", () => links.OpenWeldarexFacebook(), box);
-		Btn("ButtonWeldarexTwitter", () => links.OpenWeldarexTwitter(), box);
-		Btn("ButtonWeldarexGooglePlus", () => links.OpenWeldarexGooglePlus(), box);
-		Btn("ButtonWeldarexWWW", () => links.OpenWeldarexWWW(), box);
-		Btn("ButtonNumberfulFacebook", () => links.OpenNumberfulFacebook(), box);
+		Btn("ButtonStudioFacebook", () => links.OpenWeldarexFacebook(), box);
+		Btn("ButtonStudioTwitter", () => links.OpenWeldarexTwitter(), box);
+		Btn("ButtonStudioGooglePlus", () => links.OpenWeldarexGooglePlus(), box);
+		Btn("ButtonStudioWeb", () => links.OpenWeldarexWWW(), box);
+		Btn("ButtonGameFacebook", () => links.OpenNumberfulFacebook(), box);
 		Btn("ButtonDavidTwitter", () => links.OpenDavidTwitter(), box);
 		Btn("ButtonJulienTwitter", () => links.OpenJulienTwitter(), box);
 		Btn("ButtonMarcoTwitter", () => links.OpenMarcoTwitter(), box);

@@ -164,7 +164,7 @@ public class JobTests : GameTest
 		Assert.False(PreferencesGetter.isMusicOn);
 		Assert.False(GameObject.Find("Persistent Music").GetComponent<AudioSource>().isPlaying);
 		Assert.False(GameServiceManager.isSigned());
-		Assert.Contains("[billing] numberful_inapp_noads: not purchased", phone.ToString());
+		Assert.Contains("[billing] " + IAPManager.numberful_skus_array[0] + ": not purchased", phone.ToString());
 		Assert.Contains("[open url] market://", phone.ToString());
 		Launch();
 		WaitFor("00_Main");
@@ -192,7 +192,7 @@ public class JobTests : GameTest
 		WaitFor("01b_Options");
 		Run("tap ButtonCredits");
 		WaitFor("01d_Credits");
-		Run("tap ButtonWeldarexFacebook", "tap ButtonWeldarexTwitter", "tap ButtonWeldarexWWW", "tap ButtonDavidTwitter", "tap ButtonBack");
+		Run("tap ButtonStudioFacebook", "tap ButtonStudioTwitter", "tap ButtonStudioWeb", "tap ButtonDavidTwitter", "tap ButtonBack");
 		Assert.Contains("[open url] fb://page/", phone.ToString());
 		Assert.Contains("[open url] https://twitter.com/example_game", phone.ToString());
 		Assert.Contains("[open url] http://www.studio.example", phone.ToString());
