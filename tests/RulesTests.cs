@@ -8,6 +8,8 @@ using Xunit;
 // The rules that the jobs rest on.
 public class RulesTests : GameTest
 {
+	static int Value(Grid grid, int p) { return grid.GetGrid()[p].GetComponent<Tile>().GetValue(); }
+
 	static List<Tile> Tiles() { return GameObject.FindGameObjectsWithTag("Tile").Select(t => t.GetComponent<Tile>()).ToList(); }
 
 	[Fact]
@@ -62,7 +64,7 @@ public class RulesTests : GameTest
 	{
 		Grid grid = StartGame();
 		int first = grid.GetTrack()[0];
-		int other = Grid.vincles[first].First(p => !grid.GetTrack().Contains(p));
+		int other = Grid.vincles[first].First(p => Value(grid, first) + Value(grid, p) != 1);
 		Run("swipe " + first + " " + other);
 		Assert.Equal(0, Points.gamePoints);
 		Assert.True(Tiles().All(t => !t.GetIsSelected()));
