@@ -79,7 +79,6 @@ public class JobTests : GameTest
 		Run(Solution(grid), "wait 1.5");
 		Assert.Equal("6", TextOf("PointsText"));
 
-		string before = string.Join(" ", grid.GetTrack());
 		Run("background");
 		Assert.Equal(16, GameObject.FindGameObjectsWithTag("Tile").Length);
 		Assert.Equal(3, GameStatus.target);
