@@ -16,6 +16,21 @@ public static partial class Scenes
 
 	static Text MenusCaption(Button b) { return b.GetComponentInChildren<Text>(); }
 
+	// The options and credits screens: their container and the script that animates them out.
+	static animationUIController_options OptionsScreen(string name, out GameObject box)
+	{
+		Camera();
+		GameObject ui = Obj(name);
+		box = Obj("Container", ui);
+		Add<Animator>(box);
+		animationUIController_options anim = Add<animationUIController_options>(ui);
+		anim.conteiner = box;
+		anim.fadePanel = FadePanel();
+		anim.levelManager = Manager();
+		anim.timeChangeLevel = 0.5f;
+		return anim;
+	}
+
 	// Main menu: play, options, stats, Play Games sign-in, theme, rating dialog.
 	static void Menu()
 	{
@@ -58,17 +73,9 @@ public static partial class Scenes
 	// Options: music, sounds, Play Games, how to play, remove ads, rate, credits, back.
 	static void Options()
 	{
-		Camera();
-		GameObject fade = FadePanel();
-		GameObject lm = Manager();
-		GameObject ui = Obj("OptionsUI");
-		GameObject box = Obj("Container", ui);
-		Add<Animator>(box);
-		animationUIController_options anim = Add<animationUIController_options>(ui);
-		anim.conteiner = box;
-		anim.fadePanel = fade;
-		anim.levelManager = lm;
-		anim.timeChangeLevel = 0.5f;
+		GameObject box;
+		animationUIController_options anim = OptionsScreen("OptionsUI", out box);
+		GameObject ui = anim.gameObject;
 
 		Image logo = MenusImage("Logo", box);
 		Image icon = MenusImage("IconOption", box);
@@ -188,17 +195,9 @@ public static partial class Scenes
 	// Credits: the studio's and the team's pages, back to the options.
 	static void Credits()
 	{
-		Camera();
-		GameObject fade = FadePanel();
-		GameObject lm = Manager();
-		GameObject ui = Obj("CreditsUI");
-		GameObject box = Obj("Container", ui);
-		Add<Animator>(box);
-		animationUIController_options anim = Add<animationUIController_options>(ui);
-		anim.conteiner = box;
-		anim.fadePanel = fade;
-		anim.levelManager = lm;
-		anim.timeChangeLevel = 0.5f;
+		GameObject box;
+		animationUIController_options anim = OptionsScreen("CreditsUI", out box);
+		GameObject ui = anim.gameObject;
 		SocialLinks links = Add<SocialLinks>(ui);
 
 		MenusImage("Logo", box);

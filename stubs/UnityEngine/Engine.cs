@@ -60,9 +60,6 @@ namespace UnityEngine
 		{
 			for (Type t = c.GetType(); t != null && t != typeof(Behaviour); t = t.BaseType) {
 				MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, args.Select(a => a.GetType()).ToArray(), null);
-				if (m == null && args.Length == 0) {
-					m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == 0);
-				}
 				if (m != null) {
 					try {
 						m.Invoke(c, args);
