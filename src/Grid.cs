@@ -1713,7 +1713,8 @@ public class Grid : MonoBehaviour
 			FindObjectOfType<Points> ().GrowGamePoints (Points.currentCounterSelectedTile);
 
 			// Target 100 is the last one; it is not advanced, and it leads to Won below instead.
-			if (GameStatus.target != 100) {
+			bool isLastTarget = GameStatus.target == 100;
+			if (!isLastTarget) {
 				GameStatus.UpdateTarget ();
 			}
 		
@@ -1739,7 +1740,7 @@ public class Grid : MonoBehaviour
 			// Counters are reset only when the game continues. At 100 they keep their values while
 			// Won runs 0.4 seconds later; the Grid is looked up with FindObjectOfType because a
 			// static method cannot call Invoke on an instance of its own.
-			if (GameStatus.target != 100) {
+			if (!isLastTarget) {
 				Points.ResetCurrentCounterSelectedTile ();
 				Points.ResetCurrentCalculator ();
 			} else {
@@ -1756,7 +1757,7 @@ public class Grid : MonoBehaviour
 		// Ends the session: sends a progression event with the reached target, stops the Everyplay
 		// recording, tags it with level, level name and score, and asks LevelManager to load game
 		// over.
-		GameAnalytics.NewProgressionEvent (GA_Progression.GAProgressionStatus.GAProgressionStatusFail, System.Convert.ToString (GameStatus.target));
+		GameAnalytics.NewProgressionEvent (GA_Progression.GAProgressionStatus.GAProgressionStatusComplete, System.Convert.ToString (GameStatus.target));
 		
 		MonoBehaviour.print ("Game Over on level " + GameStatus.target);
 		

@@ -216,14 +216,14 @@ public class Grid_tutorial : MonoBehaviour
     public int ChooseValue(bool isPositive)
     {
         // With int arguments Random.Range leaves out the upper bound. The positive branch
-        // therefore draws indices 3 to 11 (values 1 to 9), and the other branch draws index 0 or 1
-        // (values -3 or -2).
+        // therefore draws indices 3 to 11 (values 1 to 9), and the other branch draws indices 0 to 2
+        // (values -3 to -1).
         if (isPositive)
         {
             return VALUES_ARRAY[UnityEngine.Random.Range(3, VALUES_ARRAY.Length)];
         }
 
-        return VALUES_ARRAY[UnityEngine.Random.Range(0, 2)];
+        return VALUES_ARRAY[UnityEngine.Random.Range(0, 3)];
     }
 
     //Called from ChangeAndMove

@@ -206,11 +206,11 @@ public class Grid_tutorial_2 : MonoBehaviour
         if (isPositive)
         {
             // Random.Range with ints leaves out the upper bound: this branch draws values 1 to 9,
-            // and the other branch draws -3 or -2.
+            // and the other branch draws -3 to -1.
             return VALUES_ARRAY[UnityEngine.Random.Range(3, VALUES_ARRAY.Length)];
         }
 
-        return VALUES_ARRAY[UnityEngine.Random.Range(0, 2)];
+        return VALUES_ARRAY[UnityEngine.Random.Range(0, 3)];
     }
 
     //Called from ChangeAndMove

@@ -77,6 +77,7 @@ public class SocialLinks : MonoBehaviour {
 		{
 			AndroidJavaObject appInfo = appList.Call<AndroidJavaObject>("get",i);
 			string jstring = appInfo.Get<string>("packageName");
+			appInfo.Dispose();
 			if(jstring.CompareTo(package)==0)
 				return true;
 		}

@@ -122,9 +122,11 @@ public class StatsThemeSetter : MonoBehaviour {
 
         int index = indexColor;
 
-        // Leaderboard and achievement sprites sit at 2 for night and 3 for day, so those two
-        // arrays need four entries while the others need two.
-        index = indexColor + 2;
+        // Leaderboard and achievement sprites sit at 0 for night and 1 for day while signed in to
+        // the game service and at 2 and 3 while signed out, so those two arrays need four entries
+        // while the others need two.
+        if (!Prime31.GameServiceManager.isSigned())
+            index = indexColor + 2;
 
 
 

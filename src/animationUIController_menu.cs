@@ -40,7 +40,7 @@ public class animationUIController_menu : MonoBehaviour
         CheckIfConnected();
 
         //mantain login respected to the current situation
-        if(GameObject.Find("ButtonLogin").activeSelf)
+        if(GameObject.Find("ButtonLogin") != null)
         {
             GameObject.Find("ButtonLogin").SetActive(false);
         }
@@ -116,7 +116,8 @@ public class animationUIController_menu : MonoBehaviour
 
     public static void RemoveButtonLogin()
     {
-        GameObject.Find("ButtonLogin").GetComponent<Animator>().SetTrigger("login_disappear");
+        if(GameObject.Find("ButtonLogin") != null)
+            GameObject.Find("ButtonLogin").GetComponent<Animator>().SetTrigger("login_disappear");
     }
 
     public static void AppearButtonLogin()

@@ -214,6 +214,8 @@ public class JobTests : GameTest
 		Assert.Contains(": 120", screen);
 		Assert.Contains(": 7", screen);
 		Assert.Contains(": 95 s", screen);
+		StatsThemeSetter theme = GameObject.FindObjectOfType<StatsThemeSetter>();
+		Assert.True(Array.IndexOf(theme.image_leaderboard, theme.icon_leaderboard.sprite) < 2, "signed in: the plain leaderboard icon");
 		Assert.Contains("[leaderboards]", phone.ToString());
 		Assert.Contains("[achievements]", phone.ToString());
 		Run("tap ButtonBack");

@@ -227,8 +227,11 @@ public class RulesTests : GameTest
 		Assert.Equal(10, GameStatus.target);
 		Assert.NotEqual(0f, tint.hue);
 
-		GameStatus.target = 100;
+		GameStatus.target = 99;
 		Run("background");
+		Run(Solution(grid), "wait 3");
+		Assert.Equal("01a_Play", Application.loadedLevelName);
+		Assert.Equal(100, GameStatus.target);
 		Run(Solution(grid), "wait 1");
 		Assert.Equal(100, GameStatus.target);
 		WaitFor("02_Lose");

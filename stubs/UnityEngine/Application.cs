@@ -110,6 +110,9 @@ namespace UnityEngine
 			}
 			throw new InvalidOperationException("no Java field " + field);
 		}
+
+		// Releases the device-side reference.
+		public void Dispose() { value = null; }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
