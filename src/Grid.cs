@@ -1699,11 +1699,12 @@ public class Grid : MonoBehaviour
 			// Reached only for a correct chain: the countdown stops and bonuses are cleared before
 			// scoring, and the achievement receives the length of the chain.
 			Prime31.GameServiceManager.UnlockAchievementSerieRight(Points.currentCounterSelectedTile);
-			// Adds up the time bonus carried by every tile and passes the total to the countdown
-			// in one call; a total of zero skips the call.
+			// Adds up the time bonus carried by every tile of the chain and passes the total to the
+			// countdown in one call; a total of zero skips the call.
 			int timeBonus = 0;
 			foreach (GameObject item in tileGameObjectArray) {
-				timeBonus += item.GetComponent<Tile> ().GetBonusTime ();
+				if (item.GetComponent<Tile> ().GetIsSelected ())
+					timeBonus += item.GetComponent<Tile> ().GetBonusTime ();
 			
 			}
 			if (timeBonus != 0) {

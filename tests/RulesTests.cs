@@ -217,6 +217,24 @@ public class RulesTests : GameTest
 	}
 
 	[Fact]
+	public void ATimeBonusAddsItsSecondsOnlyWhenTheChainTakesItsTile()
+	{
+		Grid grid = StartGame();
+		Countdown timer = GameObject.Find("Timer").GetComponent<Countdown>();
+		Tile offChain = grid.GetGrid().Select(t => t.GetComponent<Tile>()).First(t => !grid.GetTrack().Contains(t.GetGridPos()));
+		offChain.SetBouns(5, "time");
+		int left = timer.timeLeft;
+		Run(Solution(grid));
+		Assert.Equal(left, timer.timeLeft);
+
+		Run("wait 1.5");
+		grid.GetGrid()[grid.GetTrack()[0]].GetComponent<Tile>().SetBouns(5, "time");
+		left = timer.timeLeft;
+		Run(Solution(grid));
+		Assert.Equal(left + 5, timer.timeLeft);
+	}
+
+	[Fact]
 	public void EveryTenthTargetTintsTheScreenAndTheHundredthEndsTheGame()
 	{
 		Grid grid = StartGame();
