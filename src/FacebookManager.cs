@@ -3,8 +3,6 @@ using Facebook.Unity;
 
 
 public class FacebookManager : MonoBehaviour {
-
-	private static InitDelegate cb;
 	
 	void Start () {
 	

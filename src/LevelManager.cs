@@ -6,9 +6,6 @@ public class LevelManager : MonoBehaviour {
 	
 	public float autoLoadNextLevelAfter = 2.5F;
 
-    static System.Collections.Generic.Dictionary<string, int> cd;
-    
-
 
     // Use this for initialization
     void Start () {
