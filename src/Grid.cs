@@ -544,8 +544,8 @@ public class Grid : MonoBehaviour
 		}
 
 
-		MonoBehaviour.print ("SOL count = " + TRACK_POSITION.Count); 
-		MonoBehaviour.print ("VALUE count = " + VALUESLISTTARGET.Count);
+		print ("SOL count = " + TRACK_POSITION.Count); 
+		print ("VALUE count = " + VALUESLISTTARGET.Count);
 	}
 
 	public List<int[]> returnList (int unit)
@@ -697,7 +697,7 @@ public class Grid : MonoBehaviour
 			// runs from 16 to 25; every unit chosen here stays inside the 1 to 30 keys of
 			// returnList.
 			unit = GameStatus.target - 75;
-			MonoBehaviour.print ("DIFFERENCE =" + unit);
+			print ("DIFFERENCE =" + unit);
 
 			//BOTH range 25
 			solutions_1 = solutions_target_25;
@@ -1760,7 +1760,7 @@ public class Grid : MonoBehaviour
 		// over.
 		GameAnalytics.NewProgressionEvent (GA_Progression.GAProgressionStatus.GAProgressionStatusComplete, System.Convert.ToString (GameStatus.target));
 		
-		MonoBehaviour.print ("Game Over on level " + GameStatus.target);
+		print ("Game Over on level " + GameStatus.target);
 		
 		Everyplay.StopRecording();
 		Everyplay.SetMetadata("level", GameStatus.target);
@@ -1945,12 +1945,12 @@ public class Grid : MonoBehaviour
 
 
 		//Remove from the selection tile
-		MonoBehaviour.print ("selection 1 :" + selection.Count); 
+		print ("selection 1 :" + selection.Count); 
 		int indexToRemove = selection.Count - 1;
 		int lastSelection = selection [selection.Count - 1];
 		int lastSelectionMinusOne = selection [selection.Count - 2];
 		selection.RemoveAt (indexToRemove);
-		MonoBehaviour.print ("selection 1 :" + selection.Count); 
+		print ("selection 1 :" + selection.Count); 
 		Points.DowngradeCurrentCounterSelectedTile ();
 		Points.DrowngradeCurrentCalculator (grid [lastSelection].GetComponent<Tile> ().GetValue ());
 		FindObjectOfType<Points> ().SetCurrentCounterText (grid [lastSelectionMinusOne].GetComponent<Tile> ().GetValue ());

@@ -80,15 +80,15 @@ public class PauseMenuHandler : MonoBehaviour
     public void SetTextsLanguange()
     {
         //section to update the page text
-        dialog_Text.text = StringsHandler.makeAPause_list[(int)LanguagesDetector.languageToUse];
+        dialog_Text.text = StringsHandler.makeAPause_list[LanguagesDetector.languageToUse];
         dialog_Text.color = GameStatus.defaultColor[indexColor];
 
         //section to update the buttons text
-        continue_Text.text = StringsHandler.bt_continue_list[(int)LanguagesDetector.languageToUse];
+        continue_Text.text = StringsHandler.bt_continue_list[LanguagesDetector.languageToUse];
         continue_Text.color = GameStatus.labelOnPrimaryButtonColor[indexColor];
-        newGame_Text.text = StringsHandler.bt_newGame_list[(int)LanguagesDetector.languageToUse];
+        newGame_Text.text = StringsHandler.bt_newGame_list[LanguagesDetector.languageToUse];
         newGame_Text.color = GameStatus.labelOnSecondaryButtonColor[indexColor];
-        quit_Text.text = StringsHandler.bt_quit_list[(int)LanguagesDetector.languageToUse];
+        quit_Text.text = StringsHandler.bt_quit_list[LanguagesDetector.languageToUse];
         quit_Text.color = GameStatus.labelOnSecondaryButtonColor[indexColor];
     }
 

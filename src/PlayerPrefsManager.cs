@@ -43,7 +43,7 @@ public class PlayerPrefsManager : MonoBehaviour {
 
 	public static void SetSeconds(int seconds){
 		if (seconds > GetTimeSeconds ()) {
-			PlayerPrefs.SetInt (TIME_SECONDS, (int) seconds);
+			PlayerPrefs.SetInt (TIME_SECONDS, seconds);
 		}
 	}
 

@@ -84,7 +84,7 @@ public class animationUIController_lose : MonoBehaviour
             if(PlayerPrefsManager.GetBestPoints() > 1)
             {
                 //assigned good label
-                topString = StringsHandler.bestScore_list[(int)LanguagesDetector.languageToUse];
+                topString = StringsHandler.bestScore_list[LanguagesDetector.languageToUse];
             }
 
             //update best score
@@ -97,7 +97,7 @@ public class animationUIController_lose : MonoBehaviour
             if(PlayerPrefsManager.GetBestTarget() > 1)
             {
                 //assigned good label
-                topString = StringsHandler.lb_topLevel_list[(int)LanguagesDetector.languageToUse];
+                topString = StringsHandler.lb_topLevel_list[LanguagesDetector.languageToUse];
             }
             
             //update best target
@@ -125,7 +125,7 @@ public class animationUIController_lose : MonoBehaviour
         }
 
         //it is a new record or not show all points
-        textPoints.text = Points.gamePoints.ToString() + " " + StringsHandler.points_list[(int)LanguagesDetector.languageToUse];
+        textPoints.text = Points.gamePoints.ToString() + " " + StringsHandler.points_list[LanguagesDetector.languageToUse];
 
         //show the level array
         targetTXT.color = GameStatus.pointsColor[indexColor];

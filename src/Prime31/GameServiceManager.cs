@@ -84,7 +84,7 @@ namespace Prime31
             if (isSigned())
             {
 
-                PlayGameServices.submitScore("YOUR_LEADERBOARD_SCORE_ID", (long)points, "SCORE");
+                PlayGameServices.submitScore("YOUR_LEADERBOARD_SCORE_ID", points, "SCORE");
 
             }
         
@@ -96,7 +96,7 @@ namespace Prime31
             if (isSigned())
             {
 
-                PlayGameServices.submitScore("YOUR_LEADERBOARD_LEVEL_ID", (long)level, "LEVEL");
+                PlayGameServices.submitScore("YOUR_LEADERBOARD_LEVEL_ID", level, "LEVEL");
             }
         }
 
@@ -143,16 +143,16 @@ namespace Prime31
                 switch (level)
                 {
 
-                    case 10: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL10_ID", true); ; break;
-                    case 20: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL20_ID", true); ; break;
-                    case 30: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL30_ID", true); ; break;
-                    case 40: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL40_ID", true); ; break;
-                    case 50: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL50_ID", true); ; break;
-                    case 60: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL60_ID", true); ; break;
-                    case 70: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL70_ID", true); ; break;
-                    case 80: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL80_ID", true); ; break;
-                    case 90: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL90_ID", true); ; break;
-                    case 96: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL96_ID", true); ; break;
+                    case 10: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL10_ID", true); break;
+                    case 20: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL20_ID", true); break;
+                    case 30: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL30_ID", true); break;
+                    case 40: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL40_ID", true); break;
+                    case 50: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL50_ID", true); break;
+                    case 60: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL60_ID", true); break;
+                    case 70: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL70_ID", true); break;
+                    case 80: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL80_ID", true); break;
+                    case 90: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL90_ID", true); break;
+                    case 96: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_LEVEL96_ID", true); break;
                     default: break;
                 }
             }
@@ -177,12 +177,12 @@ namespace Prime31
                 if (points >= 500)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS500_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS500_ID", true);
                 }
                 if (points >= 1000)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS1000_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS1000_ID", true);
                 }
                 if (points >= 2000)
                 {
@@ -192,12 +192,12 @@ namespace Prime31
                 if (points >= 3000)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS3000_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS3000_ID", true);
                 }
                 if (points >= 4000)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS4000_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_POINTS4000_ID", true);
                 }
                 if (points >= 10000)
                 {
@@ -220,11 +220,11 @@ namespace Prime31
                 switch (consecutiveGames)
                 {
 
-                    case 3: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_3CONSECUTIVE_RIGHT_ID", true); ; break;
+                    case 3: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_3CONSECUTIVE_RIGHT_ID", true); break;
 
-                    case 5: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_5CONSECUTIVE_RIGHT_ID", true); ; break;
+                    case 5: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_5CONSECUTIVE_RIGHT_ID", true); break;
 
-                    case 10: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_10CONSECUTIVE_RIGHT_ID", true); ; break;
+                    case 10: PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_10CONSECUTIVE_RIGHT_ID", true); break;
                     default: break;
                 }
             }
@@ -243,17 +243,17 @@ namespace Prime31
                 if (serie >= 3)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_3_SERIES_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_3_SERIES_ID", true);
                 }
                 if (serie >= 5)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_5_SERIES_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_5_SERIES_ID", true);
                 }
                 if (serie >= 10)
                 {
 
-                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_10_SERIES_ID", true); ;
+                    PlayGameServices.unlockAchievement("YOUR_ACHIEVEMENT_10_SERIES_ID", true);
                 }
             }
 
