@@ -32,9 +32,9 @@ public class Countdown : MonoBehaviour {
 
 		//the color cooresponds index of the array list
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		text.text = timeLeft.ToString () + "s";

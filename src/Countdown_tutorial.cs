@@ -16,9 +16,9 @@ public class Countdown_tutorial : MonoBehaviour {
 	void Start () {
 		//depending level apply theme color to timer
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		text.text = timeLeft.ToString () + "s";

@@ -113,11 +113,11 @@ public class Grid_tutorial : MonoBehaviour
         // text color light or dark
         if (PreferencesGetter.isNightThemeOn)
         {
-            t.color = GameStatus.defaultColor[0];
+            t.color = GameStatus.defaultColor[(int)Theme.NIGHT];
         }
         else
         {
-            t.color = GameStatus.defaultColor[1];
+            t.color = GameStatus.defaultColor[(int)Theme.DAY];
         }
 
         t.text = StringsHandler.tutorial_02_message1_list[LanguagesDetector.languageToUse];

@@ -62,9 +62,9 @@ public class Grid_tutorial_3 : MonoBehaviour {
 		// set tutorial messages
 		int idxTheme = 0;
 		if (PreferencesGetter.isNightThemeOn) {
-			idxTheme = 0;
+			idxTheme = (int)Theme.NIGHT;
 		} else {
-			idxTheme = 1;
+			idxTheme = (int)Theme.DAY;
 		}
 		t.color = GameStatus.defaultColor [idxTheme];
 		t.text = StringsHandler.tutorial_06_message1_list [LanguagesDetector.languageToUse];

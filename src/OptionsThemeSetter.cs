@@ -131,7 +131,7 @@ public class OptionsThemeSetter : MonoBehaviour {
 
         {
 
-            indexColor = 0;
+            indexColor = (int)Theme.NIGHT;
 
         }
 
@@ -139,7 +139,7 @@ public class OptionsThemeSetter : MonoBehaviour {
 
         {
 
-            indexColor = 1;
+            indexColor = (int)Theme.DAY;
 
         }
 

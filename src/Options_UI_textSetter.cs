@@ -21,9 +21,9 @@ public class Options_UI_textSetter : MonoBehaviour {
 	void Start () {
 
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		lb_music.text = StringsHandler.lb_music_list [LanguagesDetector.languageToUse];
@@ -46,9 +46,9 @@ public class Options_UI_textSetter : MonoBehaviour {
 	public void setTextMusicStatus(){
 
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		if (PreferencesGetter.isMusicOn) {
@@ -63,9 +63,9 @@ public class Options_UI_textSetter : MonoBehaviour {
 	public void setTextSoundsStatus(){
 
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		if (PreferencesGetter.isSoundsOn) {
@@ -81,9 +81,9 @@ public class Options_UI_textSetter : MonoBehaviour {
 		if (PreferencesGetter.isThemeDayAvailable) {
 
 			if(PreferencesGetter.isNightThemeOn){
-				indexColor = 0;
+				indexColor = (int)Theme.NIGHT;
 			}else{
-				indexColor = 1;
+				indexColor = (int)Theme.DAY;
 			}
 
 			if (PreferencesGetter.isNightThemeOn) {
@@ -99,9 +99,9 @@ public class Options_UI_textSetter : MonoBehaviour {
 	public void setTextLoginStatus(){
 
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		if (PreferencesGetter.isLoginOn) {

@@ -46,11 +46,11 @@ public class PauseMenuHandler : MonoBehaviour
         //I have to inizialitaze this because if the user choose the night mode I have to give other colors for the UI
         if(PreferencesGetter.isNightThemeOn)
         {
-            indexColor = 0;
+            indexColor = (int)Theme.NIGHT;
         }
         else
         {
-            indexColor = 1;
+            indexColor = (int)Theme.DAY;
         }
 
         //update the Pause(||) button's icon

@@ -75,7 +75,7 @@ public class StatsThemeSetter : MonoBehaviour {
 
         {
 
-            indexColor = 0;
+            indexColor = (int)Theme.NIGHT;
 
         }
 
@@ -83,7 +83,7 @@ public class StatsThemeSetter : MonoBehaviour {
 
         {
 
-            indexColor = 1;
+            indexColor = (int)Theme.DAY;
 
         }
 

@@ -29,11 +29,11 @@ public class animationUIController_tutorial01 : MonoBehaviour
         //I have to inizialitaze this because if the user choose the night mode I have to give other colors for the UI
         if(PreferencesGetter.isNightThemeOn)
         {
-            indexColor = 0;
+            indexColor = (int)Theme.NIGHT;
         }
         else
         {
-            indexColor = 1;
+            indexColor = (int)Theme.DAY;
         }
 
         //section to setted text color for UI

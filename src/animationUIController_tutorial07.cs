@@ -24,9 +24,9 @@ public class animationUIController_tutorial07 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		if(PreferencesGetter.isNightThemeOn){
-			indexColor = 0;
+			indexColor = (int)Theme.NIGHT;
 		}else{
-			indexColor = 1;
+			indexColor = (int)Theme.DAY;
 		}
 
 		messageTXT.GetComponent<Text>().color = GameStatus.defaultColor[indexColor];
