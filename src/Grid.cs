@@ -1938,9 +1938,9 @@ public class Grid : MonoBehaviour
 		// It needs at least two selected tiles, which CanRemoveLastTileSelection checks.
 		if (connectionsList.Count > 0) {
 		
-			GameObject itemLocal = connectionsList [connectionsList.Count - 1];
-			connectionsList.Remove (itemLocal);
-			Destroy (itemLocal);
+			GameObject lastConnection = connectionsList [connectionsList.Count - 1];
+			connectionsList.Remove (lastConnection);
+			Destroy (lastConnection);
 		}
 
 
@@ -1963,18 +1963,18 @@ public class Grid : MonoBehaviour
 
 	public bool CanRemoveLastTileSelection (int gridPos)
 	{
-		bool flagRemove = false;
+		bool canRemove = false;
 		// True only when gridPos is the second-to-last tile of a chain of two or more, i.e. the
 		// finger moved back one step; e.g. with selection [2,6,7], gridPos 6 gives true and
 		// gridPos 2 gives false.
 		if (selection.Count > 1 && selection.Contains (gridPos) && (selection [(selection.Count - 1) - 1] == gridPos)) {
 			
-			flagRemove = true;
+			canRemove = true;
 
 
 		}
 
-		return flagRemove;
+		return canRemove;
 		
 	}
 	/* Get the grid positions of the tiles connected
@@ -2147,11 +2147,11 @@ public class Grid : MonoBehaviour
 		}
 
 		int lastPos = selection [selection.Count - 1];
-		int lastSelection = selection [selection.Count - 2];
+		int previousPos = selection [selection.Count - 2];
 		// The index difference gives the direction, since index = (row - 1) * 4 + (column - 1)
 		// from the bottom-left: ±1 is a column step, ±4 a row step, ±5 the up-right or down-left
 		// diagonal, and ±3 the other diagonal.
-		int minusPos = lastPos - lastSelection;
+		int minusPos = lastPos - previousPos;
 
 		GameObject connectionObj;
 		float xPos;
@@ -2192,8 +2192,8 @@ public class Grid : MonoBehaviour
 		case -3:
 			print(" This diagonal 1");
 
-			xPos = grid[lastSelection].transform.position.x+80;
-			yPos = grid[lastSelection].transform.position.y-80;
+			xPos = grid[previousPos].transform.position.x+80;
+			yPos = grid[previousPos].transform.position.y-80;
 			connectionObj = (GameObject)Instantiate (connectionPref3, new Vector3 (xPos, yPos, grid [lastPos].transform.position.z), Quaternion.identity);	
 			connectionsList.Add(connectionObj);
 			break;

@@ -187,25 +187,25 @@ public class Grid_tutorial : MonoBehaviour
     /// </summary>
     public bool CheckIfCanISelectCurrentFingerTile(int GridIndexLastElementSelected, int GridIndexActualFingerTile, List<int> selectedPositionList)
     {
-        int[] getAllidex = vincles[GridIndexLastElementSelected];
+        int[] vinclesList = vincles[GridIndexLastElementSelected];
 
         //Remove an element from array
-        List<int> indexRemoved = new List<int>();
-        for (int i = 0; i < getAllidex.Length; i++)
+        List<int> usableMoves = new List<int>();
+        for (int i = 0; i < vinclesList.Length; i++)
         {
-            if (selectedPositionList.Contains(getAllidex[i]) == false)
+            if (selectedPositionList.Contains(vinclesList[i]) == false)
             {
-                indexRemoved.Add(getAllidex[i]);
+                usableMoves.Add(vinclesList[i]);
             }
         }
 
         //check if array[i] contains the ActualFingerTile, if contains
-        if (indexRemoved.Count == 0)
+        if (usableMoves.Count == 0)
         {
             return false;
         }
 
-        if (indexRemoved.Contains(GridIndexActualFingerTile))
+        if (usableMoves.Contains(GridIndexActualFingerTile))
         {
             return true;
         }
@@ -238,14 +238,14 @@ public class Grid_tutorial : MonoBehaviour
                 Destroy(connection);
 
         GameObject[] tiles = GameObject.FindGameObjectsWithTag("Tile");
-        bool isDeselect = false;
+        bool isTargetReached = false;
 
         // Only a counter of 1 leads to the fade and scene change at the end; any other value just
         // resets the chain.
         if (counter == 1)
-            isDeselect = true;
+            isTargetReached = true;
         else
-            isDeselect = false;
+            isTargetReached = false;
 
         // With counter 1 and more than one tile counted, the tiles play out_trigger and stay as
         // they are. With counter 1 and one tile or fewer counted, the reset branch runs, and the
@@ -282,7 +282,7 @@ public class Grid_tutorial : MonoBehaviour
             FindObjectOfType<Points_tutorial>().SetCurrentCounterText(0);
         }
 
-        if (isDeselect)
+        if (isTargetReached)
         {
             // The fade starts before the delayed load, so it plays during the timeChangeScene
             // wait.

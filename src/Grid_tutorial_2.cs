@@ -175,25 +175,25 @@ public class Grid_tutorial_2 : MonoBehaviour
     /// </summary>
     public bool CheckIfCanISelectCurrentFingerTile(int GridIndexLastElementSelected, int GridIndexActualFingerTile, List<int> selectedPositionList)
     {
-        int[] getAllidex = vincles[GridIndexLastElementSelected];
+        int[] vinclesList = vincles[GridIndexLastElementSelected];
 
         //Remove an element from array
-        List<int> indexRemoved = new List<int>();
-        for (int i = 0; i < getAllidex.Length; i++)
+        List<int> usableMoves = new List<int>();
+        for (int i = 0; i < vinclesList.Length; i++)
         {
-            if (selectedPositionList.Contains(getAllidex[i]) == false)
+            if (selectedPositionList.Contains(vinclesList[i]) == false)
             {
-                indexRemoved.Add(getAllidex[i]);
+                usableMoves.Add(vinclesList[i]);
             }
         }
 
         //check if array[i] contains the ActualFingerTile, if contains
-        if (indexRemoved.Count == 0)
+        if (usableMoves.Count == 0)
         {
             return false;
         }
 
-        if (indexRemoved.Contains(GridIndexActualFingerTile))
+        if (usableMoves.Contains(GridIndexActualFingerTile))
         {
             return true;
         }
@@ -225,13 +225,13 @@ public class Grid_tutorial_2 : MonoBehaviour
                 Destroy(connection);
 
         GameObject[] tiles = GameObject.FindGameObjectsWithTag("Tile");
-        bool isDeselect = false;
+        bool isTargetReached = false;
 
         // Here only a counter of 2 leads to the fade and scene change at the end.
         if (counter == 2)
-            isDeselect = true;
+            isTargetReached = true;
         else
-            isDeselect = false;
+            isTargetReached = false;
 
         // With counter 2 and more than one tile counted, the tiles play out_trigger. Otherwise the
         // reset branch runs, and with counter 2 the scene still changes below.
@@ -267,7 +267,7 @@ public class Grid_tutorial_2 : MonoBehaviour
             FindObjectOfType<Points_tutorial2>().SetCurrentCounterText(0);
         }
 
-        if (isDeselect)
+        if (isTargetReached)
         {
             GameObject.Find("FadePanel").GetComponent<Animator>().SetTrigger("fade_out");
             // The static method reaches the instance through the scene object named Grid, which

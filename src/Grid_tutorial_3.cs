@@ -161,11 +161,11 @@ public class Grid_tutorial_3 : MonoBehaviour {
 
     public static void RemoveOrDeselectTiles(int counter)
     {
-        bool isMaxSelected = false;
+        bool isBonusTileSelected = false;
 
         if (Grid_tutorial_3.selection.Contains(9))
         {
-            isMaxSelected = true;
+            isBonusTileSelected = true;
         }
 
         //limpia el array Selection
@@ -178,13 +178,13 @@ public class Grid_tutorial_3 : MonoBehaviour {
             Destroy(go);
 
         GameObject[] tArray =  GameObject.FindGameObjectsWithTag("Tile");
-        bool condition = false;
+        bool isTargetReached = false;
 
         if (counter == 3){
-            condition = true;
+            isTargetReached = true;
         }
         else {
-            condition = false;
+            isTargetReached = false;
         }
 
 
@@ -215,7 +215,7 @@ public class Grid_tutorial_3 : MonoBehaviour {
                 totalBonus += t.GetComponent<Tile>().GetBonusTime();
             }
 
-            if (isMaxSelected)
+            if (isBonusTileSelected)
             {
                 GameObject.Find("Timer").GetComponent<Countdown_tutorial>().GrowTimeTut();
                 GameObject.Find("BonusPoints").GetComponent<TimeBonusScript>().MoveBonusToTimer();
@@ -228,7 +228,7 @@ public class Grid_tutorial_3 : MonoBehaviour {
 
         }
 
-        if (condition)
+        if (isTargetReached)
         {
             GameObject Go = GameObject.Find("Grid");
             Go.GetComponent<Grid_tutorial_3>().ChangeSceneWithDelay();
@@ -290,18 +290,18 @@ public class Grid_tutorial_3 : MonoBehaviour {
         else if(!Grid_tutorial_3.selection.Contains(gridPos))
         {
 
-            int[] ints = vincles[selection[selection.Count - 1]];
-            List<int> tmp = new List<int>();
+            int[] vinclesList = vincles[selection[selection.Count - 1]];
+            List<int> available = new List<int>();
 
-            foreach (int i in ints)
+            foreach (int i in vinclesList)
             {
                 if (!selection.Contains(i))
                 {
-                    tmp.Add(i);
+                    available.Add(i);
                 }
             }
 
-            if (tmp.Contains(gridPos))
+            if (available.Contains(gridPos))
             {                
                 selection.Add(gridPos);
                 ret = true;
