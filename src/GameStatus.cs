@@ -161,15 +161,15 @@ public class GameStatus : MonoBehaviour
 		// Static fields outlive scenes, so the target is reset to 1 on every Start.
 		target = 1;
 
-		// For languages 7 and 11 the number comes before this text, so no trailing space is added
+		// For Japanese and Korean the number comes before this text, so no trailing space is added
 		// here.
-		if (LanguagesDetector.languageToUse == 7 || LanguagesDetector.languageToUse == 11) {
+		if (LanguagesDetector.languageToUse == LanguagesDetector.JP || LanguagesDetector.languageToUse == LanguagesDetector.KO) {
 			makeAText = StringsHandler.find_list[lenguageIndex];
 		} else {
 			makeAText = StringsHandler.find_list[lenguageIndex] + " ";
 		}
 
-		if (LanguagesDetector.languageToUse == 7 || LanguagesDetector.languageToUse == 11) {
+		if (LanguagesDetector.languageToUse == LanguagesDetector.JP || LanguagesDetector.languageToUse == LanguagesDetector.KO) {
 			ThatisText = StringsHandler.found_list[lenguageIndex];
 		} else {
 
@@ -186,20 +186,20 @@ public class GameStatus : MonoBehaviour
 	}
 
 	public static string FoundTargetText(){
-		// Languages 7 and 11 give the number first and then a space, for example "<words for 5>
+		// Japanese and Korean give the number first and then a space, for example "<words for 5>
 		// <found text>"; the other languages give the text first.
-		if (LanguagesDetector.languageToUse == 7 || LanguagesDetector.languageToUse == 11) {
+		if (LanguagesDetector.languageToUse == LanguagesDetector.JP || LanguagesDetector.languageToUse == LanguagesDetector.KO) {
 			return  AmountInWords(target) + " " + ThatisText;
 		}
 		return ThatisText + AmountInWords(target);
 	}
 
 	public static string NewTargetText(){
-		if (LanguagesDetector.languageToUse == 7 || LanguagesDetector.languageToUse == 11) {
+		if (LanguagesDetector.languageToUse == LanguagesDetector.JP || LanguagesDetector.languageToUse == LanguagesDetector.KO) {
 			
 			makeAText = StringsHandler.find_list[lenguageIndex];
 			return  AmountInWords(target) + " " + makeAText;
-		}if (LanguagesDetector.languageToUse == 0 && targetWhitAnEnglish.Contains(target)) {
+		}if (LanguagesDetector.languageToUse == LanguagesDetector.EN && targetWhitAnEnglish.Contains(target)) {
 			makeAText = StringsHandler.find_list[lenguageIndex] + "n ";
 		} else {
 			makeAText = StringsHandler.find_list[lenguageIndex] + " ";

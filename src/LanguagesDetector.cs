@@ -8,18 +8,18 @@ public class LanguagesDetector : MonoBehaviour
 
     #region Constants
 
-    const int EN = 0;
+    public const int EN = 0;
     const int IT = 1;
     const int PT = 2;
     const int DE = 3;
     const int ES = 4;
     const int FR = 5;
     const int NL = 6;
-    const int JP = 7;
+    public const int JP = 7;
     const int RU = 8;
     const int ZS = 9;
     const int ZT = 10;
-    const int KO = 11;
+    public const int KO = 11;
 
     #endregion
 
